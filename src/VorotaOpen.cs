@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class VorotaOpen : MonoBehaviour {
+    public GameObject TouchOBJ;
+    public GameObject Vorota;
+    public AnimationClip VorAnim;
+    public GameObject Sound;
+    public AudioClip SaundOpen;
+    /// <summary>
+    /// Hides the touch object first so the gate cannot be triggered twice while it opens.
+    /// </summary>
+    public virtual void TouchPl() {
+        TouchOBJ.SetActive(false);
+        ((Animation)Vorota.GetComponent<Animation>()).clip = VorAnim;
+        ((Animation)Vorota.GetComponent<Animation>()).Play();
+        ((AudioSource)Sound.GetComponent<AudioSource>()).clip = SaundOpen;
+        ((AudioSource)Sound.GetComponent<AudioSource>()).PlayOneShot(SaundOpen, 0.6f);
+    }
+    public virtual void Main() { }
+}
