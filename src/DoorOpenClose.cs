@@ -22,7 +22,7 @@ public class DoorOpenClose : MonoBehaviour
 	public virtual void DoorOpen ()
 	{
 		Sound.GetComponent<AudioSource>().clip = SaundOpen;
-		Sound.GetComponent<AudioSource>().PlayOneShot(SaundOpen, (float) 1);
+		Sound.GetComponent<AudioSource>().PlayOneShot(SaundOpen, 1);
 		LevelWin.SetActive(true);
 	}
 	

@@ -41,8 +41,8 @@ public class FinalLevelSC : MonoBehaviour {
         StartCoroutine_Auto(staranim());
     }
     public virtual IEnumerator staranim() {
-        ((AudioSource)Sound.GetComponent<AudioSource>()).clip = touchSound;
-        ((AudioSource)Sound.GetComponent<AudioSource>()).Play();
+        Sound.GetComponent<AudioSource>().clip = touchSound;
+        Sound.GetComponent<AudioSource>().Play();
         // Thirteen seconds is the cutscene length; the fade begins only after it.
         yield return new WaitForSeconds(13f);
         FadeInOut.fadeDir = 1;

@@ -20,8 +20,8 @@ public class QestTrup : MonoBehaviour {
     /// hides the closed door.
     /// </summary>
     public virtual void Picap() {
-        ((AudioSource)Sound.GetComponent<AudioSource>()).clip = touchSound;
-        ((AudioSource)Sound.GetComponent<AudioSource>()).PlayOneShot(touchSound, 1);
+        Sound.GetComponent<AudioSource>().clip = touchSound;
+        Sound.GetComponent<AudioSource>().PlayOneShot(touchSound, 1);
         // PicapSwich is destroyed, not hidden, so a second call would find it gone.
         Destroy(PicapSwich);
         Key.SetActive(true);

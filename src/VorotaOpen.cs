@@ -13,10 +13,10 @@ public class VorotaOpen : MonoBehaviour {
     /// </summary>
     public virtual void TouchPl() {
         TouchOBJ.SetActive(false);
-        ((Animation)Vorota.GetComponent<Animation>()).clip = VorAnim;
-        ((Animation)Vorota.GetComponent<Animation>()).Play();
-        ((AudioSource)Sound.GetComponent<AudioSource>()).clip = SaundOpen;
-        ((AudioSource)Sound.GetComponent<AudioSource>()).PlayOneShot(SaundOpen, 0.6f);
+        Vorota.GetComponent<Animation>().clip = VorAnim;
+        Vorota.GetComponent<Animation>().Play();
+        Sound.GetComponent<AudioSource>().clip = SaundOpen;
+        Sound.GetComponent<AudioSource>().PlayOneShot(SaundOpen, 0.6f);
     }
     public virtual void Main() { }
 }

@@ -17,16 +17,16 @@ public class Woron : MonoBehaviour {
         StartCoroutine_Auto(wor());
     }
     public virtual IEnumerator idle() {
-        ((Animation)kz.GetComponent<Animation>()).clip = WorAnimIdle;
-        ((Animation)kz.GetComponent<Animation>()).Play();
+        kz.GetComponent<Animation>().clip = WorAnimIdle;
+        kz.GetComponent<Animation>().Play();
         // Each wait matches the clip's length, so the next clip starts just as the current one
         // ends.
         yield return new WaitForSeconds(WorAnimIdle.length);
         StartCoroutine_Auto(idle2());
     }
     public virtual IEnumerator idle2() {
-        ((Animation)kz.GetComponent<Animation>()).clip = WorAnimIdle2;
-        ((Animation)kz.GetComponent<Animation>()).Play();
+        kz.GetComponent<Animation>().clip = WorAnimIdle2;
+        kz.GetComponent<Animation>().Play();
         yield return new WaitForSeconds(WorAnimIdle2.length);
         // idle and idle2 each start the next step and then finish, so the loop never stops and
         // only one step runs at a time.
@@ -39,14 +39,14 @@ public class Woron : MonoBehaviour {
     /// Woron2 plays the clips in the opposite order to kz, then rests 2.18 s before repeating.
     /// </summary>
     public virtual IEnumerator wor() {
-        ((Animation)Woron2.GetComponent<Animation>()).clip = WorAnimIdle2;
-        ((Animation)Woron2.GetComponent<Animation>()).Play();
+        Woron2.GetComponent<Animation>().clip = WorAnimIdle2;
+        Woron2.GetComponent<Animation>().Play();
         yield return new WaitForSeconds(WorAnimIdle2.length);
         StartCoroutine_Auto(wor2());
     }
     public virtual IEnumerator wor2() {
-        ((Animation)Woron2.GetComponent<Animation>()).clip = WorAnimIdle;
-        ((Animation)Woron2.GetComponent<Animation>()).Play();
+        Woron2.GetComponent<Animation>().clip = WorAnimIdle;
+        Woron2.GetComponent<Animation>().Play();
         yield return new WaitForSeconds(WorAnimIdle.length);
         StartCoroutine_Auto(wor3());
     }

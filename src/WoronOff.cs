@@ -20,22 +20,22 @@ public class WoronOff : MonoBehaviour {
         StartCoroutine_Auto(idle());
     }
     public virtual IEnumerator idle() {
-        ((Animation)Woron.GetComponent<Animation>()).clip = WorAnimWzlet;
-        ((Animation)Woron.GetComponent<Animation>()).Play();
-        ((Animation)Woron2.GetComponent<Animation>()).clip = WorAnimWzlet;
-        ((Animation)Woron2.GetComponent<Animation>()).Play();
+        Woron.GetComponent<Animation>().clip = WorAnimWzlet;
+        Woron.GetComponent<Animation>().Play();
+        Woron2.GetComponent<Animation>().clip = WorAnimWzlet;
+        Woron2.GetComponent<Animation>().Play();
         yield return new WaitForSeconds(WorAnimWzlet.length);
         StartCoroutine_Auto(idle2());
     }
     public virtual IEnumerator idle2() {
-        ((Animation)Woron.GetComponent<Animation>()).clip = WorAnimFliy;
-        ((Animation)Woron.GetComponent<Animation>()).Play();
-        ((Animation)Woron2.GetComponent<Animation>()).clip = WorAnimFliy;
-        ((Animation)Woron2.GetComponent<Animation>()).Play();
-        ((Animation)WoronRUT.GetComponent<Animation>()).clip = RUTAnim;
-        ((Animation)WoronRUT.GetComponent<Animation>()).Play();
-        ((Animation)WoronRUT2.GetComponent<Animation>()).clip = RUTAnim2;
-        ((Animation)WoronRUT2.GetComponent<Animation>()).Play();
+        Woron.GetComponent<Animation>().clip = WorAnimFliy;
+        Woron.GetComponent<Animation>().Play();
+        Woron2.GetComponent<Animation>().clip = WorAnimFliy;
+        Woron2.GetComponent<Animation>().Play();
+        WoronRUT.GetComponent<Animation>().clip = RUTAnim;
+        WoronRUT.GetComponent<Animation>().Play();
+        WoronRUT2.GetComponent<Animation>().clip = RUTAnim2;
+        WoronRUT2.GetComponent<Animation>().Play();
         // Only RUTAnim's length is waited on; if RUTAnim2 runs longer, it is cut off when die
         // runs.
         yield return new WaitForSeconds(RUTAnim.length);

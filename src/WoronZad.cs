@@ -18,20 +18,20 @@ public class WoronZad : MonoBehaviour {
     /// destroyed.
     /// </summary>
     public virtual IEnumerator wor() {
-        ((Animation)Woron.GetComponent<Animation>()).clip = WorAnimIdle2;
-        ((Animation)Woron.GetComponent<Animation>()).Play();
+        Woron.GetComponent<Animation>().clip = WorAnimIdle2;
+        Woron.GetComponent<Animation>().Play();
         yield return new WaitForSeconds(WorAnimIdle2.length);
         StartCoroutine_Auto(wor2());
     }
     public virtual IEnumerator wor2() {
-        ((Animation)Woron.GetComponent<Animation>()).clip = WorAnimIdle;
-        ((Animation)Woron.GetComponent<Animation>()).Play();
+        Woron.GetComponent<Animation>().clip = WorAnimIdle;
+        Woron.GetComponent<Animation>().Play();
         yield return new WaitForSeconds(WorAnimIdle.length);
         StartCoroutine_Auto(wor3());
     }
     public virtual IEnumerator wor3() {
-        ((AudioSource)Sound.GetComponent<AudioSource>()).clip = SaundOpen;
-        ((AudioSource)Sound.GetComponent<AudioSource>()).PlayOneShot(SaundOpen, 0.6f);
+        Sound.GetComponent<AudioSource>().clip = SaundOpen;
+        Sound.GetComponent<AudioSource>().PlayOneShot(SaundOpen, 0.6f);
         yield return new WaitForSeconds(2.18f);
         wor4();
     }
