@@ -31,10 +31,8 @@ public class FinalLevelSC : MonoBehaviour {
     /// cutscene camera; staranim reverses each step.
     /// </summary>
     public virtual void cam() {
-        Camera component1 = (Camera)PlayerCamera1.GetComponent<Camera>();
-        component1.enabled = false;
-        Camera component2 = (Camera)PlayerCamera2.GetComponent<Camera>();
-        component2.enabled = false;
+        PlayerCamera1.GetComponent<Camera>().enabled = false;
+        PlayerCamera2.GetComponent<Camera>().enabled = false;
         Pause.SetActive(false);
         CameraNG.SetActive(false);
         CameraKlip.SetActive(true);
@@ -53,10 +51,8 @@ public class FinalLevelSC : MonoBehaviour {
         ElisStolb.SetActive(false);
         Pause.SetActive(true);
         CameraNG.SetActive(true);
-        Camera component1 = (Camera)PlayerCamera1.GetComponent<Camera>();
-        component1.enabled = true;
-        Camera component2 = (Camera)PlayerCamera2.GetComponent<Camera>();
-        component2.enabled = true;
+        PlayerCamera1.GetComponent<Camera>().enabled = true;
+        PlayerCamera2.GetComponent<Camera>().enabled = true;
         CameraKlip.SetActive(false);
         yield return new WaitForSeconds(1);
         // fadeDir -1 fades back in at 0.5, a little faster than the 0.4 fade out.
